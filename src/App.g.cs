@@ -1,0 +1,14 @@
+// Written as the Silverlight build writes it from App.xaml.
+using System;
+using System.Windows;
+
+namespace BarChartSample
+{
+    public partial class App : Application
+    {
+        public void InitializeComponent()
+        {
+            Application.LoadComponent(this, new Uri("/BarChartSample;component/App.xaml", UriKind.Relative));
+        }
+    }
+}

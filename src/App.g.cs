@@ -1,4 +1,4 @@
-// Written as the Silverlight build writes it from App.xaml.
+// Generated from App.xaml, as the Silverlight build does.
 using System;
 using System.Windows;
 

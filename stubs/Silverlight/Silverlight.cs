@@ -1,6 +1,7 @@
 // Stand-in for the Silverlight runtime and browser plug-in, and for the hosting page: not them.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Xml.Linq;
@@ -35,8 +36,27 @@ namespace System.Windows
 
         public void Run(TextWriter output)
         {
-            this.Startup?.Invoke(this, new StartupEventArgs());
-            this.RootVisual?.Draw(output);
+            try
+            {
+                this.Startup?.Invoke(this, new StartupEventArgs());
+                this.RootVisual?.Draw(output);
+            }
+            catch (Exception exception)
+            {
+                var args = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
+                this.UnhandledException?.Invoke(this, args);
+                if (!args.Handled)
+                {
+                    throw;
+                }
+            }
+
+            Queue<Action> queue = Deployment.Current.Dispatcher.Queue;
+            while (queue.Count > 0)
+            {
+                queue.Dequeue()();
+            }
+
             this.Exit?.Invoke(this, EventArgs.Empty);
         }
 
@@ -51,17 +71,12 @@ namespace System.Windows
 
         private static void Load(XElement element, object parent, FrameworkElement scope)
         {
-            foreach (XElement child in element.Elements())
+            foreach (XElement child in element.Elements().Where(node => !node.Name.LocalName.Contains('.')))
             {
                 string name = child.Name.LocalName, ns = child.Name.NamespaceName;
-                if (name.Contains('.'))
-                {
-                    continue;
-                }
-
                 Type type = ns.StartsWith("clr-namespace:")
                     ? Type.GetType(ns.Substring(14).Replace(";assembly=", "." + name + ", "), true)
-                    : typeof(Grid).Assembly.GetType("System.Windows.Controls." + name, true);
+                    : Type.GetType("System.Windows.Controls." + name, true);
                 var item = (UIElement)Activator.CreateInstance(type);
                 string key = (string)child.Attribute(XName.Get("Name", "http://schemas.microsoft.com/winfx/2006/xaml"));
                 if (key != null)
@@ -133,9 +148,11 @@ namespace System.Windows.Threading
 {
     public class Dispatcher
     {
+        internal readonly Queue<Action> Queue = new Queue<Action>();
+
         public void BeginInvoke(Action action)
         {
-            throw new NotImplementedException();
+            this.Queue.Enqueue(action);
         }
     }
 }
@@ -151,7 +168,8 @@ namespace System.Windows.Browser
     {
         public object Eval(string code)
         {
-            throw new NotImplementedException();
+            Console.Error.WriteLine(code);
+            return null;
         }
     }
 }
